@@ -62,9 +62,9 @@ public class TunnelCountryRockPermissionDefinitionProvider : PermissionDefinitio
 
         // Crack, stress and subside records get read permissions only, with no Create, Update or
         // Delete children.
-        var tunnelCountryRockCrackRecordPermission = tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockCrackRecord.Default, L("Permission:TunnelCountryRockCrackRecord"));
+        tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockCrackRecord.Default, L("Permission:TunnelCountryRockCrackRecord"));
 
-        var tunnelCountryRockStressRecordPermission = tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockStressRecord.Default, L("Permission:TunnelCountryRockStressRecord"));
+        tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockStressRecord.Default, L("Permission:TunnelCountryRockStressRecord"));
 
         var tunnelCountryRockSubsideClientPermission = tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockSubsideClient.Default, L("Permission:TunnelCountryRockSubsideClient"));
         
@@ -78,7 +78,7 @@ public class TunnelCountryRockPermissionDefinitionProvider : PermissionDefinitio
         tunnelCountryRockSubsideClientNodePermission.AddChild(TunnelCountryRockPermissions.TunnelCountryRockSubsideClientNode.Update, L("Permission:Update"));
         tunnelCountryRockSubsideClientNodePermission.AddChild(TunnelCountryRockPermissions.TunnelCountryRockSubsideClientNode.Delete, L("Permission:Delete"));
 
-        var tunnelCountryRockSubsideRecordPermission = tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockSubsideRecord.Default, L("Permission:TunnelCountryRockSubsideRecord"));
+        tunnelCountryRockGroup.AddPermission(TunnelCountryRockPermissions.TunnelCountryRockSubsideRecord.Default, L("Permission:TunnelCountryRockSubsideRecord"));
     }
 
     /// <summary>
