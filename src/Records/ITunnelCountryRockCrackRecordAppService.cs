@@ -13,9 +13,6 @@ namespace Zalvotia.Ics.TunnelCountryRock.Records;
 public interface ITunnelCountryRockCrackRecordAppService : 
     IReadOnlyAppService<TunnelCountryRockCrackRecordDto,
         Guid,
-        PagedAndSortedResultRequestDto>,IReadOnlyAppService<TunnelCountryRockCrackRecordDto,
-        TunnelCountryRockCrackRecordDto,
-        Guid,
         PagedAndSortedResultRequestDto>
 {
     /// <summary>

@@ -12,19 +12,7 @@ namespace Zalvotia.Ics.TunnelCountryRock.Records;
 /// throughout.
 /// </summary>
 public interface ITunnelCountryRockStressRecordAppService 
-    : ICrudAppService<TunnelCountryRockStressRecordDto, Guid,PagedAndSortedResultRequestDto>,
-        ICrudAppService<TunnelCountryRockStressRecordDto,
-        Guid,
-        PagedAndSortedResultRequestDto,
-        TunnelCountryRockStressRecordDto>,
-        ICrudAppService<TunnelCountryRockStressRecordDto,
-        Guid,
-        PagedAndSortedResultRequestDto,
-        TunnelCountryRockStressRecordDto,
-        TunnelCountryRockStressRecordDto>,IReadOnlyAppService<TunnelCountryRockStressRecordDto,
-        TunnelCountryRockStressRecordDto,
-        Guid,
-        PagedAndSortedResultRequestDto>
+    : ICrudAppService<TunnelCountryRockStressRecordDto, Guid,PagedAndSortedResultRequestDto>
 {
     /// <summary>
     /// Returns one time series per client for the requested time window.
