@@ -37,5 +37,5 @@ public class TunnelCountryRockCrackClientDto : FullAuditedEntityDto<Guid>
     /// <summary>
     /// 备注
     /// </summary>
-    public string? Remark { get; set; } = null!;
+    public string? Remark { get; set; }
 }

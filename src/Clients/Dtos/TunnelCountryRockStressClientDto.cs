@@ -47,5 +47,5 @@ public class TunnelCountryRockStressClientDto : FullAuditedEntityDto<Guid>
     /// <summary>
     /// 备注
     /// </summary>
-    public string? Remark { get; set; } = null!;
+    public string? Remark { get; set; }
 }

@@ -32,5 +32,5 @@ public class TunnelCountryRockSubsideClientDto : FullAuditedEntityDto<Guid>
     /// <summary>
     /// 备注
     /// </summary>
-    public string? Remark { get; set; } = null!;
+    public string? Remark { get; set; }
 }
